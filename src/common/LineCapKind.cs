@@ -1,0 +1,16 @@
+/*
+ * Declares butt, round and square line caps; the zero default is butt.
+ */
+using System;
+using Windows.Foundation.Metadata;
+
+namespace evviria.common
+{
+    [Version(16777216u)]
+    internal enum LineCapKind
+    {
+        e_LineCapButt = 0,
+        e_LineCapRound = 1,
+        e_LineCapSquare = 2,
+    }
+}
