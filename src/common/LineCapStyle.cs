@@ -7,7 +7,7 @@ using Windows.Foundation.Metadata;
 namespace evviria.common
 {
     [Version(16777216u)]
-    internal enum LineCapKind
+    public enum LineCapStyle
     {
         e_LineCapButt = 0,
         e_LineCapRound = 1,

@@ -8,7 +8,7 @@ using Windows.Foundation.Metadata;
 namespace evviria.common
 {
     [Version(16777216u)]
-    internal enum StandardFontKind
+    public enum StandardID
     {
         e_StdIDCourier = 0,
         e_StdIDCourierB = 1,

@@ -7,7 +7,7 @@ using Windows.Foundation.Metadata;
 namespace evviria.common
 {
     [Version(16777216u)]
-    internal enum LineJoinKind
+    public enum LineJoinStyle
     {
         e_LineJoinMiter = 0,
         e_LineJoinRound = 1,
