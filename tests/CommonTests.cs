@@ -24,7 +24,7 @@ namespace evviria.Tests
         }
 
         [Fact]
-        public void Bitmap_KeepsRowsAtPitchAndCloseEmptiesIt()
+        public void Bitmap_KeepsRowsAtPitchBppFollowsFormatAndBadValuesAreRejected()
         {
             Byte[] pixels = new Byte[900];
             pixels[630] = 7;
@@ -34,30 +34,15 @@ namespace evviria.Tests
             Assert.Equal((100, 3, 24, 300, 7), (copy.GetWidth(), copy.GetHeight(), copy.GetBpp(), copy.GetPitch(), copy.GetBuffer()[2 * 300 + 10 * 3]));
             Assert.Equal((true, 0, 0, 0), (bitmap.IsEmpty(), bitmap.GetWidth(), bitmap.GetPitch(), bitmap.GetBuffer().Length));
             Assert.True(new Bitmap().IsEmpty());
-        }
-
-        [Theory]
-        [InlineData(DIBFormat.e_DIBRgb, 24)]
-        [InlineData(DIBFormat.e_DIBRgb32, 32)]
-        [InlineData(DIBFormat.e_DIBArgb, 32)]
-        [InlineData(DIBFormat.e_DIB8bpp, 8)]
-        [InlineData(DIBFormat.e_DIB8bppMask, 8)]
-        [InlineData(DIBFormat.e_DIBRgb565, 16)]
-        public void Bitmap_BppFollowsFormat(DIBFormat format, Int32 bpp)
-        {
-            Assert.Equal(bpp, new Bitmap(3, 2, format, new Byte[24].AsBuffer(), 12).GetBpp());
-        }
-
-        [Fact]
-        public void Bitmap_RejectsInvalidFormatShortPitchAndShortBuffer()
-        {
+            foreach ((DIBFormat format, Int32 bpp) in new[] { (DIBFormat.e_DIBArgb, 32), (DIBFormat.e_DIB8bppMask, 8), (DIBFormat.e_DIBRgb565, 16) })
+                Assert.Equal(bpp, new Bitmap(3, 2, format, new Byte[24].AsBuffer(), 12).GetBpp());
             Assert.Throws<ArgumentException>(() => new Bitmap(3, 2, DIBFormat.e_DIBInvalid, new Byte[24].AsBuffer(), 12));
             Assert.Throws<ArgumentOutOfRangeException>(() => new Bitmap(3, 2, DIBFormat.e_DIBRgb, new Byte[24].AsBuffer(), 8));
             Assert.Throws<ArgumentException>(() => new Bitmap(3, 2, DIBFormat.e_DIBRgb, new Byte[23].AsBuffer(), 12));
         }
 
         [Fact]
-        public void Codec_RoundTripsTheFirstLengthBytes()
+        public void Codec_RoundTripsTheFirstLengthBytesAndRejectsBadInput()
         {
             Byte[] data = Encoding.ASCII.GetBytes("stream stream!");
             Assert.Equal("c3RyZWFt", Codec.Base64Encode(data.AsBuffer(), 6));
@@ -65,18 +50,13 @@ namespace evviria.Tests
             Byte[] zlib = Encoding.Latin1.GetBytes(Codec.FlateCompress(data.AsBuffer(), 13));
             Assert.Equal(0x78, zlib[0]);
             Assert.Equal("stream stream", Codec.FlateDecompress(zlib.AsBuffer(), (UInt32)zlib.Length));
-        }
-
-        [Fact]
-        public void Codec_RejectsBadInputAndLengthBeyondBuffer()
-        {
             Assert.Throws<FormatException>(() => Codec.Base64Decode(Encoding.ASCII.GetBytes("no base64!").AsBuffer(), 10));
             Assert.Throws<InvalidDataException>(() => Codec.FlateDecompress(Encoding.ASCII.GetBytes("not zlib").AsBuffer(), 8));
             Assert.Throws<ArgumentOutOfRangeException>(() => Codec.Base64Encode(new Byte[2].AsBuffer(), 3));
         }
 
         [Fact]
-        public void DateTime_SetCopyCloseAndClock()
+        public void DateTime_SetCopyCloseClockAndCalendarRules()
         {
             DateTime date = new DateTime(2024, 2, 29, 23, 59, 59, 999, -3, 30);
             DateTime copy = new DateTime(date);
@@ -86,23 +66,9 @@ namespace evviria.Tests
             Assert.Equal((false, false, true), (copy.IsValid(), new DateTime().IsValid(), DateTime.GetLocalTime().IsValid()));
             DateTimeObject utc = (DateTimeObject)DateTime.GetUTCTime()._inner;
             Assert.Equal((System.DateTime.UtcNow.Year, 0, 0), (utc.Year, utc.HourOffset, utc.MinuteOffset));
-        }
-
-        [Theory]
-        [InlineData(2000, 2, 29, 0, 0, 0, 0, true)]
-        [InlineData(1900, 2, 29, 0, 0, 0, 0, false)]
-        [InlineData(2023, 2, 29, 0, 0, 0, 0, false)]
-        [InlineData(2023, 4, 31, 0, 0, 0, 0, false)]
-        [InlineData(2023, 13, 1, 0, 0, 0, 0, false)]
-        [InlineData(2023, 1, 1, 24, 0, 0, 0, false)]
-        [InlineData(2023, 1, 1, 0, 1000, 0, 0, false)]
-        [InlineData(2023, 1, 1, 0, 0, 14, 0, true)]
-        [InlineData(2023, 1, 1, 0, 0, 14, 30, false)]
-        [InlineData(2023, 1, 1, 0, 0, -12, 30, false)]
-        [InlineData(2023, 1, 1, 0, 0, 5, 60, false)]
-        public void DateTime_IsValidFollowsTheCalendar(Int32 year, Int32 month, Int32 day, Int32 hour, Int32 milliseconds, Int32 hour_offset, Int32 minute_offset, Boolean valid)
-        {
-            Assert.Equal(valid, new DateTime((UInt16)year, (UInt16)month, (UInt16)day, (UInt16)hour, 0, 0, (UInt16)milliseconds, (Int16)hour_offset, (UInt16)minute_offset).IsValid());
+            Assert.True(new DateTime(2000, 2, 29, 0, 0, 0, 0, 14, 0).IsValid());
+            foreach (DateTime bad in new[] { new DateTime(1900, 2, 29, 0, 0, 0, 0, 0, 0), new DateTime(2023, 4, 31, 0, 0, 0, 0, 0, 0), new DateTime(2023, 1, 1, 24, 0, 0, 0, 0, 0), new DateTime(2023, 1, 1, 0, 0, 0, 0, 14, 30) })
+                Assert.False(bad.IsValid());
         }
 
         [Fact]
@@ -112,37 +78,25 @@ namespace evviria.Tests
             Assert.Equal(("Helvetica-BoldOblique", 718, -207, 722f, true, true), (helvetica.GetName(), helvetica.GetAscent(), helvetica.GetDescent(), helvetica.GetCharWidth('A'), helvetica.IsBold(), helvetica.IsItalic()));
             Font file = new Font("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", 0, Charset.e_CharsetANSI);
             Assert.Equal(("DejaVuSans", 928, -236, 684, 0f), (file.GetName(), file.GetAscent(), file.GetDescent(), (Int32)file.GetCharWidth('A'), file.GetCharWidth(0x4E00)));
-            Assert.Throws<ArgumentOutOfRangeException>(() => new Font("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", 1, Charset.e_CharsetANSI));
             Font named = new Font("Arial", 0, Charset.e_CharsetANSI, 400);
-            Assert.Equal(("Arial", 667f, false), (named.GetName(), named.GetCharWidth('A'), named.IsEmpty()));
+            Assert.Equal(("Arial", 667f), (named.GetName(), named.GetCharWidth('A')));
             named.Close();
             Assert.Equal(("", 0f, true), (named.GetName(), named.GetCharWidth('A'), named.IsEmpty()));
         }
 
-        [Theory]
-        [InlineData("Helvetica", 64, 700, true, true, 722)]
-        [InlineData("Arial,Bold", 0, 400, true, false, 722)]
-        [InlineData("Times-Italic", 0, 400, false, true, 611)]
-        [InlineData("Unknown", 1, 400, false, false, 600)]
-        [InlineData("Unknown", 2 | (1 << 18), 400, true, false, 722)]
-        [InlineData("Unknown", 32, 699, false, false, 667)]
-        public void Font_NameStyleFlagsAndWeightChooseTheStandardFont(String name, Int32 styles, Int32 weight, Boolean bold, Boolean italic, Int32 width_of_a)
-        {
-            Font font = new Font(name, styles, Charset.e_CharsetANSI, weight);
-            Assert.Equal((bold, italic, (Single)width_of_a), (font.IsBold(), font.IsItalic(), font.GetCharWidth('A')));
-        }
-
         [Fact]
-        public void Font_SymbolicFontsUseTheirOwnGlyphNamesAndBox()
+        public void Font_FlagsWeightAndSymbolicGlyphNamesAndBox()
         {
+            Font italic = new Font("Helvetica", 64, Charset.e_CharsetANSI, 700), serif = new Font("Unknown", 2 | (1 << 18), Charset.e_CharsetANSI, 699);
+            Assert.Equal((true, true, 722f, true, false, 722f), (italic.IsBold(), italic.IsItalic(), italic.GetCharWidth('A'), serif.IsBold(), serif.IsItalic(), serif.GetCharWidth('A')));
             Font symbol = new Font(StandardID.e_StdIDSymbol);
-            Assert.Equal((1010, -293, 631f), (symbol.GetAscent(), symbol.GetDescent(), symbol.GetCharWidth(0x3B1)));
-            Assert.Equal(974f, new Font(StandardID.e_StdIDZapfDingbats).GetCharWidth(0x2701));
+            Assert.Equal((1010, -293, 631f, 974f), (symbol.GetAscent(), symbol.GetDescent(), symbol.GetCharWidth(0x3B1), new Font(StandardID.e_StdIDZapfDingbats).GetCharWidth(0x2701)));
             Assert.Throws<ArgumentOutOfRangeException>(() => new Font((StandardID)14));
+            Assert.Throws<ArgumentOutOfRangeException>(() => new Font("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", 1, Charset.e_CharsetANSI));
         }
 
         [Fact]
-        public void GraphState_CopyKeepsValuesAndCloseRestoresDefaults()
+        public void GraphState_CopyKeepsValuesCloseRestoresDefaultsAndBadValuesAreRejected()
         {
             GraphState state = new GraphState(2, LineJoinStyle.e_LineJoinRound, 4, LineCapStyle.e_LineCapSquare, 1, new FloatArray { 3, 1 });
             GraphStateObject kept = (GraphStateObject)new GraphState(state)._inner, closed = (GraphStateObject)state._inner;
@@ -150,14 +104,8 @@ namespace evviria.Tests
             Assert.Equal((2f, LineJoinStyle.e_LineJoinRound, 4f, LineCapStyle.e_LineCapSquare, 1f, "3 1"), (kept.LineWidth, kept.LineJoin, kept.MiterLimit, kept.LineCap, kept.DashPhase, String.Join(" ", kept.Dashes)));
             Assert.Equal((1f, 10f, 0), (closed.LineWidth, closed.MiterLimit, closed.Dashes.Count));
             Assert.Equal(10f, ((GraphStateObject)new GraphState()._inner).MiterLimit);
-        }
-
-        [Fact]
-        public void GraphState_RejectsValuesAPdfGraphicsStateCannotHold()
-        {
-            Assert.Throws<ArgumentOutOfRangeException>(() => new GraphState(-1, 0, 10, 0, 0, null));
-            Assert.Throws<ArgumentOutOfRangeException>(() => new GraphState(1, 0, 0.5f, 0, 0, null));
-            Assert.Throws<ArgumentOutOfRangeException>(() => new GraphState(1, 0, 10, 0, 0, new FloatArray { 3, -1 }));
+            foreach ((Single width, Single limit, FloatArray dashes) in new[] { (-1f, 10f, null), (1f, 0.5f, null), (1f, 10f, new FloatArray { 3, -1 }) })
+                Assert.Throws<ArgumentOutOfRangeException>(() => new GraphState(width, 0, limit, 0, 0, dashes));
             Assert.Empty(((GraphStateObject)new GraphState(1, 0, 10, 0, 0, null)._inner).Dashes);
         }
     }

@@ -25,9 +25,11 @@ namespace evviria.addon
     [Activatable(16777216u)]
     public sealed class ClientInfo : IClosable, IClientInfoClass
     {
-        public extern ClientInfo();
+        internal readonly Object _inner;
 
-        public extern void Close();
+        public ClientInfo() => _inner = ActivationFactory.ActivateInstance(typeof(ClientInfo));
+
+        public void Close() => ((IClosable)_inner).Close();
     }
 
     [MarshalingBehavior(MarshalingType.Agile)]
@@ -37,56 +39,60 @@ namespace evviria.addon
     [Static(typeof(IConnectedPDFStatic), 16777216u)]
     public sealed class ConnectedPDF : IClosable, IConnectedPDFClass
     {
-        public extern ConnectedPDF([In] ConnectedPDF connected_pdf);
+        internal readonly Object _inner;
+
+        internal ConnectedPDF(Object inner) => _inner = inner;
+
+        public ConnectedPDF([In] ConnectedPDF connected_pdf) => _inner = ActivationFactory.Get<IConnectedPDFFactory>(typeof(ConnectedPDF)).CreateConnectedPDF(connected_pdf)._inner;
 
         /// <summary>
         /// The trailing Int32 gives this overload five parameters, against one, six and four for
         /// the other constructors, so every constructor has its own parameter count and none needs
         /// a DefaultOverload.
         /// </summary>
-        public extern ConnectedPDF([In] String clientid, [In] String user_token, [In] String content_key, [In] IFileReaderCallback file_read, [In] Int32 unused);
+        public ConnectedPDF([In] String clientid, [In] String user_token, [In] String content_key, [In] IFileReaderCallback file_read, [In] Int32 unused) => _inner = ActivationFactory.Get<IConnectedPDFFactory>(typeof(ConnectedPDF)).CreateConnectedPDF(clientid, user_token, content_key, file_read, unused)._inner;
 
-        public extern ConnectedPDF([In] String clientid, [In] String user_token, [In] String content_key, [In] PDFDoc document, [In] Int32 unused1, [In] Int32 unused2);
+        public ConnectedPDF([In] String clientid, [In] String user_token, [In] String content_key, [In] PDFDoc document, [In] Int32 unused1, [In] Int32 unused2) => _inner = ActivationFactory.Get<IConnectedPDFFactory>(typeof(ConnectedPDF)).CreateConnectedPDF(clientid, user_token, content_key, document, unused1, unused2)._inner;
 
-        public extern ConnectedPDF([In] String clientid, [In] String user_token, [In] String content_key, [In] String file_path);
-        public static extern String GetClientIDFromServer([In] String endpoint, [In] ClientInfo client_info);
+        public ConnectedPDF([In] String clientid, [In] String user_token, [In] String content_key, [In] String file_path) => _inner = ActivationFactory.Get<IConnectedPDFFactory>(typeof(ConnectedPDF)).CreateConnectedPDF(clientid, user_token, content_key, file_path)._inner;
+        public static String GetClientIDFromServer([In] String endpoint, [In] ClientInfo client_info) => ActivationFactory.Get<IConnectedPDFStatic>(typeof(ConnectedPDF)).GetClientIDFromServer(endpoint, client_info);
 
         /// <summary>
         /// ReadOnlyArray marks password as input only: under WinRT array rules the callee reads it,
         /// and any change it makes is not copied back into the caller's array.
         /// </summary>
-        public static extern String GetUserTokenFromServer([In] String endpoint, [In] String user_email, [In, ReadOnlyArray()] Byte[] password);
+        public static String GetUserTokenFromServer([In] String endpoint, [In] String user_email, [In, ReadOnlyArray()] Byte[] password) => ActivationFactory.Get<IConnectedPDFStatic>(typeof(ConnectedPDF)).GetUserTokenFromServer(endpoint, user_email, password);
 
-        public static extern String Static_GetDocURI([In] String file_path);
-        public extern void Close();
+        public static String Static_GetDocURI([In] String file_path) => ActivationFactory.Get<IConnectedPDFStatic>(typeof(ConnectedPDF)).Static_GetDocURI(file_path);
+        public void Close() => ((IClosable)_inner).Close();
 
-        public extern String GetACL();
+        public String GetACL() => ((IConnectedPDFClass)_inner).GetACL();
 
-        public extern String GetContentKey();
+        public String GetContentKey() => ((IConnectedPDFClass)_inner).GetContentKey();
 
-        public extern String GetDocURI();
+        public String GetDocURI() => ((IConnectedPDFClass)_inner).GetDocURI();
 
-        public extern String GetEndpoint();
+        public String GetEndpoint() => ((IConnectedPDFClass)_inner).GetEndpoint();
 
-        public extern String GetOwnerEmail();
+        public String GetOwnerEmail() => ((IConnectedPDFClass)_inner).GetOwnerEmail();
 
-        public extern String GetOwnerName();
+        public String GetOwnerName() => ((IConnectedPDFClass)_inner).GetOwnerName();
 
-        public extern String GetUserToken();
-        public extern Boolean IsCDRM();
+        public String GetUserToken() => ((IConnectedPDFClass)_inner).GetUserToken();
+        public Boolean IsCDRM() => ((IConnectedPDFClass)_inner).IsCDRM();
 
-        public extern Boolean IsCPDF();
+        public Boolean IsCPDF() => ((IConnectedPDFClass)_inner).IsCPDF();
 
-        public extern Boolean IsEmpty();
+        public Boolean IsEmpty() => ((IConnectedPDFClass)_inner).IsEmpty();
 
-        public extern Boolean IsOwner();
+        public Boolean IsOwner() => ((IConnectedPDFClass)_inner).IsOwner();
         [Overload("SaveAs1")]
-        public extern Boolean SaveAs([In] IFileWriterCallback file_write);
+        public Boolean SaveAs([In] IFileWriterCallback file_write) => ((IConnectedPDFClass)_inner).SaveAs(file_write);
 
         [Overload("SaveAs2")]
         [DefaultOverload()]
-        public extern Boolean SaveAs([In] String file_path);
+        public Boolean SaveAs([In] String file_path) => ((IConnectedPDFClass)_inner).SaveAs(file_path);
 
-        public extern void SetUserToken([In] String user_token);
+        public void SetUserToken([In] String user_token) => ((IConnectedPDFClass)_inner).SetUserToken(user_token);
     }
 }

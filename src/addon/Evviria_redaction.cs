@@ -17,12 +17,16 @@ namespace evviria.addon
     [Activatable(typeof(IRedactionFactory), 16777216u)]
     public sealed class Redaction : IClosable, IRedactionClass
     {
-        public extern Redaction([In] PDFDoc document);
-        public extern void Close();
+        internal readonly Object _inner;
 
-        public extern Boolean Apply();
+        internal Redaction(Object inner) => _inner = inner;
 
-        public extern Boolean IsEmpty();
+        public Redaction([In] PDFDoc document) => _inner = ActivationFactory.Get<IRedactionFactory>(typeof(Redaction)).CreateRedaction(document)._inner;
+        public void Close() => ((IClosable)_inner).Close();
+
+        public Boolean Apply() => ((IRedactionClass)_inner).Apply();
+
+        public Boolean IsEmpty() => ((IRedactionClass)_inner).IsEmpty();
     }
 
     [Windows.Foundation.Metadata.Guid(2125972289u, 47725, 24189, 67, 137, 95, 95, 50, 54, 142, 183)]

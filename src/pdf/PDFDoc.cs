@@ -16,8 +16,12 @@ namespace evviria.pdf
     [Activatable(typeof(IPDFDocFactory), 16777216u)]
     public sealed class PDFDoc : IClosable
     {
-        public extern PDFDoc([In] String path);
-        public extern void Close();
+        internal readonly Object _inner;
+
+        internal PDFDoc(Object inner) => _inner = inner;
+
+        public PDFDoc([In] String path) => _inner = ActivationFactory.Get<IPDFDocFactory>(typeof(PDFDoc)).CreatePDFDoc(path)._inner;
+        public void Close() => ((IClosable)_inner).Close();
     }
 
     [Windows.Foundation.Metadata.Guid(2929952229u, 24795, 19889, 142, 177, 192, 36, 207, 209, 138, 58)]

@@ -40,10 +40,7 @@ namespace evviria.component
 
         public Bitmap CreateBitmap(Bitmap other) => new Bitmap(((BitmapObject)other._inner).MemberwiseClone());
 
-        /// <summary>
-        /// A row of width pixels at bpp bits starts pitch bytes after the one before, so the buffer
-        /// holds pitch × height bytes.
-        /// </summary>
+        // Rows start pitch bytes apart, so the buffer holds pitch × height bytes.
         public Bitmap CreateBitmap(Int32 width, Int32 height, DIBFormat format, IBuffer buffer, Int32 pitch)
         {
             Int32 bpp = format switch
@@ -87,10 +84,7 @@ namespace evviria.component
         public void Close() => (Width, Height, Bpp, Pitch, Data) = (0, 0, 0, 0, Array.Empty<Byte>());
     }
 
-    /// <summary>
-    /// Each static reads the first length bytes of its buffer; a binary result comes back one char
-    /// per byte (Latin-1), so that it can be made a buffer again.
-    /// </summary>
+    // Each static reads the first length bytes; a binary result is one Latin-1 char per byte.
     internal sealed class CodecFactory : IActivationFactory, ICodecStatic
     {
         public Object ActivateInstance() => new CodecObject();
@@ -155,10 +149,7 @@ namespace evviria.component
 
         public new Object MemberwiseClone() => base.MemberwiseClone();
 
-        /// <summary>
-        /// Month 1 to 12, a day the month has (29 February in leap years only), hour 0 to 23,
-        /// minute and second 0 to 59, milliseconds 0 to 999, a UTC offset from −12:00 to +14:00.
-        /// </summary>
+        // A UTC offset may run from −12:00 to +14:00.
         public Boolean IsValid()
         {
             Boolean leap = Year % 4 == 0 && (Year % 100 != 0 || Year % 400 == 0);
@@ -183,10 +174,7 @@ namespace evviria.component
 
         public GraphState CreateGraphState(GraphState state) => new GraphState(((GraphStateObject)state._inner).MemberwiseClone());
 
-        /// <summary>
-        /// As in a PDF graphics state, the line width and dash lengths are not negative and the
-        /// miter limit is at least 1; null dashes draw a solid line.
-        /// </summary>
+        // As in a PDF graphics state; null dashes draw a solid line.
         public GraphState CreateGraphState(Single line_width, LineJoinStyle line_join, Single miter_limit, LineCapStyle line_cap, Single dash_phase, FloatArray dashes)
         {
             if (line_width < 0 || miter_limit < 1)
@@ -200,10 +188,7 @@ namespace evviria.component
         }
     }
 
-    /// <summary>
-    /// An empty graphics state holds the PDF defaults: width 1, miter join, miter limit 10, butt
-    /// cap, a solid line.
-    /// </summary>
+    // An empty graphics state holds the PDF defaults.
     internal sealed class GraphStateObject : IGraphStateClass, IClosable
     {
         public Single LineWidth = 1, MiterLimit = 10, DashPhase;

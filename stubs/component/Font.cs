@@ -74,11 +74,7 @@ namespace evviria.component
             });
         }
 
-        /// <summary>
-        /// The family is the standard one the name maps to, or else Courier for fixed pitch, Times
-        /// for serif and Helvetica otherwise; the font is bold for a bold name, a weight of 700 or
-        /// more or the ForceBold flag, and italic for an italic name or the Italic flag.
-        /// </summary>
+        // The family the name maps to, or else the one that the flags choose.
         public Font CreateFont(String name, Int32 styles, Charset charset, Int32 weight)
         {
             String mapped = Standard14.IsFontInStandard14(name) ? Standard14.GetMappedFontName(name) : "";
@@ -101,9 +97,7 @@ namespace evviria.component
 
         public Boolean Bold, Italic;
 
-        /// <summary>
-        /// The advance width of a Unicode character, 0 for one the font lacks; null once closed.
-        /// </summary>
+        // 0 for a character the font lacks; null once closed.
         public Func<Int32, Single> Width;
 
         public Int32 GetAscent() => Ascent;

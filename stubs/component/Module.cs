@@ -1,8 +1,6 @@
 /*
- * Replacement of the native Windows Runtime component: the module entry that hands out the
- * activation factory of each runtime class it serves, as a component's DllGetActivationFactory
- * does. The factories implement the classes' factory and static interfaces, and the objects they
- * make implement the class interfaces and IClosable. A closed object is empty.
+ * Replacement of the native Windows Runtime component: the entry that hands out the activation
+ * factory of each runtime class, as DllGetActivationFactory does. A closed object is empty.
  */
 using System;
 
@@ -20,6 +18,10 @@ namespace evviria.component
                 "evviria.common.DateTime" => new DateTimeFactory(),
                 "evviria.common.Font" => new FontFactory(),
                 "evviria.common.GraphState" => new GraphStateFactory(),
+                "evviria.addon.ClientInfo" => new ClientInfoObject(),
+                "evviria.addon.ConnectedPDF" => new ConnectedPDFFactory(),
+                "evviria.addon.Redaction" => new RedactionFactory(),
+                "evviria.pdf.PDFDoc" => new PDFDocFactory(),
                 _ => throw new TypeLoadException($"no component serves the runtime class {runtime_class}"),
             };
         }

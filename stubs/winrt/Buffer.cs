@@ -9,13 +9,11 @@ using Windows.Storage.Streams;
 namespace Windows.Storage.Streams
 {
     /// <summary>
-    /// A block of bytes: Capacity is its size, Length how many of those bytes hold data.
+    /// A block of bytes: Length is how many bytes hold data.
     /// </summary>
     public interface IBuffer
     {
-        UInt32 Capacity { get; }
-
-        UInt32 Length { get; set; }
+        UInt32 Length { get; }
     }
 }
 
@@ -28,43 +26,16 @@ namespace System.Runtime.InteropServices.WindowsRuntime
 
     public static class WindowsRuntimeBufferExtensions
     {
-        /// <summary>
-        /// Wraps the array without copying it; the buffer's capacity and length are the array's.
-        /// </summary>
-        public static IBuffer AsBuffer(this Byte[] source)
+        // Wraps the array without copying it.
+        public static IBuffer AsBuffer(this Byte[] source) => new ArrayBuffer(source);
+
+        public static Byte[] ToArray(this IBuffer source) => source is ArrayBuffer buffer ? (Byte[])buffer.Data.Clone() : throw new ArgumentException("the buffer was not made by AsBuffer", nameof(source));
+
+        private sealed class ArrayBuffer(Byte[] data) : IBuffer
         {
-            return new ArrayBuffer(source);
-        }
+            public Byte[] Data => data;
 
-        /// <summary>
-        /// Copies the Length bytes of data out of a buffer made by AsBuffer.
-        /// </summary>
-        public static Byte[] ToArray(this IBuffer source)
-        {
-            if (source is not ArrayBuffer buffer)
-                throw new ArgumentException("the buffer was not made by AsBuffer", nameof(source));
-            return buffer.Data.AsSpan(0, (Int32)buffer.Length).ToArray();
-        }
-
-        private sealed class ArrayBuffer : IBuffer
-        {
-            private UInt32 length;
-
-            public ArrayBuffer(Byte[] data)
-            {
-                Data = data;
-                length = (UInt32)data.Length;
-            }
-
-            public Byte[] Data { get; }
-
-            public UInt32 Capacity => (UInt32)Data.Length;
-
-            public UInt32 Length
-            {
-                get => length;
-                set => length = value <= Capacity ? value : throw new ArgumentOutOfRangeException(nameof(value));
-            }
+            public UInt32 Length => (UInt32)data.Length;
         }
     }
 }

@@ -1,7 +1,6 @@
 /*
- * Windows Runtime stand-in: the Windows.Foundation.Metadata attributes that the projected classes
- * and their interfaces carry. On Windows they come with the platform; here they only mark the
- * types, with the values the files use, and nothing reads them at run time.
+ * Windows Runtime stand-in: the Windows.Foundation.Metadata attributes that the files use. They
+ * only mark the types; nothing reads them.
  */
 using System;
 
