@@ -153,8 +153,9 @@ namespace evviria.component
             }
             MemoryStream output = new MemoryStream();
             document.Save(output);
-            Document.Document = ConnectedPDFFactory.Open(output.ToArray(), ContentKey);
-            return output.ToArray();
+            Byte[] saved = output.ToArray();
+            Document.Document = ConnectedPDFFactory.Open(saved, ContentKey);
+            return saved;
         }
     }
 
