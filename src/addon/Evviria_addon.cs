@@ -1,6 +1,6 @@
 /*
- * Declares ClientInfo and ConnectedPDF as agile WinRT classes whose extern members have no C#
- * body, so the Windows Runtime component does their work. A ClientInfo goes to
+ * Declares ClientInfo and ConnectedPDF as agile WinRT classes whose members forward to the
+ * Windows Runtime component, which does their work. A ClientInfo goes to
  * ConnectedPDF.GetClientIDFromServer. The returned client ID, a user token from
  * GetUserTokenFromServer and a content key are what the ConnectedPDF constructors take. Those
  * constructors, the statics and the instance methods reach the component through

@@ -1,7 +1,7 @@
 /*
  * Declares PDFDoc, the PDF document that ConnectedPDF and Redaction take, as a WinRT class whose
- * extern members have no C# body. It is opened from a file path through IPDFDocFactory, its only
- * activation path.
+ * members forward to the Windows Runtime component. It is opened from a file path through
+ * IPDFDocFactory, its only activation path.
  */
 using System;
 using System.Runtime.InteropServices;
