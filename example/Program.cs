@@ -4,7 +4,7 @@
  * Usage: dotnet run --project example -- <text> <date and time> <font file> <PDF file>
  *        <PDF file with Redact annotations> <email> <password>
  * The text goes in as the bytes of an IBuffer; the date's numbers are read in order as year,
- * month, day, hour, minute and second. The PDF jobs start the server stand-in with one account.
+ * month, day, hour, minute and second. The PDF work starts the server stand-in with one account.
  */
 using System;
 using System.IO;

@@ -1,5 +1,5 @@
 /*
- * Tests of jobs 1 to 6 through the public classes, then of the rules they rest on.
+ * Tests of the common classes through their public members, then of the rules they rest on.
  */
 using System;
 using System.IO;

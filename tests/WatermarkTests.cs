@@ -1,6 +1,6 @@
 /*
- * Tests of jobs 10 and 11 over the native module built from stubs/watermark, then null arguments
- * and ownership.
+ * Tests of the two watermark wrappers over the native module built from stubs/watermark, then
+ * null arguments and ownership.
  */
 using System;
 using evviria.common;
