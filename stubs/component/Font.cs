@@ -15,6 +15,7 @@ using UglyToad.PdfPig.Fonts.TrueType.Tables;
 using Windows.Foundation;
 using evviria.common;
 using static UglyToad.PdfPig.Fonts.Standard14Fonts.Standard14Font;
+using static evviria.common.StandardID;
 
 namespace evviria.component
 {
@@ -32,13 +33,13 @@ namespace evviria.component
 
         public Font CreateFont(StandardID font_id)
         {
-            if (font_id < StandardID.e_StdIDCourier || font_id > StandardID.e_StdIDZapfDingbats)
+            if (font_id < e_StdIDCourier || font_id > e_StdIDZapfDingbats)
                 throw new ArgumentOutOfRangeException(nameof(font_id), $"{font_id} is not a standard font");
             AdobeFontMetrics metrics = Standard14.GetAdobeFontMetrics(standard[(Int32)font_id]);
-            GlyphList glyphs = font_id == StandardID.e_StdIDZapfDingbats ? GlyphList.ZapfDingbats : GlyphList.AdobeGlyphList;
+            GlyphList glyphs = font_id == e_StdIDZapfDingbats ? GlyphList.ZapfDingbats : GlyphList.AdobeGlyphList;
             // Symbol and ZapfDingbats give no ascender or descender, so their bounding box stands in.
             Boolean box = metrics.Ascender == 0 && metrics.Descender == 0;
-            Int32 suffix = font_id < StandardID.e_StdIDSymbol ? (Int32)font_id % 4 : 0;
+            Int32 suffix = font_id < e_StdIDSymbol ? (Int32)font_id % 4 : 0;
             return new Font(new FontObject
             {
                 Name = metrics.FontName,
@@ -78,12 +79,12 @@ namespace evviria.component
         public Font CreateFont(String name, Int32 styles, Charset charset, Int32 weight)
         {
             String mapped = Standard14.IsFontInStandard14(name) ? Standard14.GetMappedFontName(name) : "";
-            Int32 family = mapped.StartsWith("Courier") || mapped == "" && (styles & FixedPitch) != 0 ? 0
-                : mapped.StartsWith("Times") || mapped == "" && (styles & Serif) != 0 ? 8
-                : mapped == "Symbol" ? 12 : mapped == "ZapfDingbats" ? 13 : 4;
+            StandardID family = mapped.StartsWith("Courier") || mapped == "" && (styles & FixedPitch) != 0 ? e_StdIDCourier
+                : mapped.StartsWith("Times") || mapped == "" && (styles & Serif) != 0 ? e_StdIDTimes
+                : mapped == "Symbol" ? e_StdIDSymbol : mapped == "ZapfDingbats" ? e_StdIDZapfDingbats : e_StdIDHelvetica;
             Boolean bold = mapped.Contains("Bold") || weight >= 700 || (styles & ForceBold) != 0;
             Boolean italic = mapped.Contains("Italic") || mapped.Contains("Oblique") || (styles & Italic) != 0;
-            Font font = CreateFont((StandardID)(family < 12 ? family + (bold ? (italic ? 2 : 1) : (italic ? 3 : 0)) : family));
+            Font font = CreateFont(family < e_StdIDSymbol ? family + (bold ? (italic ? 2 : 1) : (italic ? 3 : 0)) : family);
             ((FontObject)font._inner).Name = name;
             return font;
         }
