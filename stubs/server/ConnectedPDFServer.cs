@@ -39,7 +39,7 @@ namespace stubs
                         "user" when tokens.TryGetValue(form["token"] ?? "", out email) => email + "\n" + accounts.First(account => account.email == email).name,
                         _ => null,
                     };
-                    context.Response.StatusCode = answer == null ? 403 : 200;
+                    context.Response.StatusCode = (Int32)(answer == null ? HttpStatusCode.Forbidden : HttpStatusCode.OK);
                     context.Response.OutputStream.Write(Encoding.UTF8.GetBytes(answer ?? "refused"));
                     context.Response.Close();
                 }
